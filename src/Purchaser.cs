@@ -221,7 +221,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
                 if (DataScript.data.rankAchieved < 1)
                 {
                     DataScript.data.rankAchieved = 1;
-                    Social.ReportProgress("YOUR_ACHIEVEMENT_ID_RANK_1", 100.0f, (bool success) => {
+                    Social.ReportProgress(LeaderboardManager.achievement_amateur_rank, 100.0f, (bool success) => {
                     });
                 }
                 DataScript.data.level6Unlocked = true;
@@ -262,7 +262,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
                 if (DataScript.data.rankAchieved < 2)
                 {
                     DataScript.data.rankAchieved = 2;
-                    Social.ReportProgress("YOUR_ACHIEVEMENT_ID_RANK_2", 100.0f, (bool success) => {
+                    Social.ReportProgress(LeaderboardManager.achievement_rookie_rank, 100.0f, (bool success) => {
                     });
                 }
                 DataScript.data.level11Unlocked = true;
@@ -303,7 +303,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
                 if (DataScript.data.rankAchieved < 3)
                 {
                     DataScript.data.rankAchieved = 3;
-                    Social.ReportProgress("YOUR_ACHIEVEMENT_ID_RANK_3", 100.0f, (bool success) => {
+                    Social.ReportProgress(LeaderboardManager.achievement_junior_rank, 100.0f, (bool success) => {
                     });
                 }
                 DataScript.data.level16Unlocked = true;
@@ -344,7 +344,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
                 if (DataScript.data.rankAchieved < 4)
                 {
                     DataScript.data.rankAchieved = 4;
-                    Social.ReportProgress("YOUR_ACHIEVEMENT_ID_RANK_4", 100.0f, (bool success) => {
+                    Social.ReportProgress(LeaderboardManager.achievement_senior_rank, 100.0f, (bool success) => {
                     });
                 }
                 DataScript.data.level21Unlocked = true;
@@ -385,7 +385,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
                 if (DataScript.data.rankAchieved < 5)
                 {
                     DataScript.data.rankAchieved = 5;
-                    Social.ReportProgress("YOUR_ACHIEVEMENT_ID_RANK_5", 100.0f, (bool success) => {
+                    Social.ReportProgress(LeaderboardManager.achievement_pro_rank, 100.0f, (bool success) => {
                     });
                 }
                 DataScript.data.level26Unlocked = true;
@@ -426,7 +426,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
                 if (DataScript.data.rankAchieved < 6)
                 {
                     DataScript.data.rankAchieved = 6;
-                    Social.ReportProgress("YOUR_ACHIEVEMENT_ID_RANK_6", 100.0f, (bool success) => {
+                    Social.ReportProgress(LeaderboardManager.achievement_expert_rank, 100.0f, (bool success) => {
                     });
                 }
                 DataScript.data.level31Unlocked = true;
@@ -467,7 +467,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
                 if (DataScript.data.rankAchieved < 7)
                 {
                     DataScript.data.rankAchieved = 7;
-                    Social.ReportProgress("YOUR_ACHIEVEMENT_ID_RANK_7", 100.0f, (bool success) => {
+                    Social.ReportProgress(LeaderboardManager.achievement_phenom_rank, 100.0f, (bool success) => {
                     });
                 }
                 DataScript.data.level36Unlocked = true;
@@ -508,7 +508,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
                 if (DataScript.data.rankAchieved < 8)
                 {
                     DataScript.data.rankAchieved = 8;
-                    Social.ReportProgress("YOUR_ACHIEVEMENT_ID_RANK_8", 100.0f, (bool success) => {
+                    Social.ReportProgress(LeaderboardManager.achievement_master_rank, 100.0f, (bool success) => {
                     });
                 }
                 DataScript.data.level41Unlocked = true;

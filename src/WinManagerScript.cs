@@ -109,7 +109,7 @@ public class WinManagerScript : MonoBehaviour {
 
 			// A progress of 100 marks the achievement fully earned. The callback ignores success,
 			// so a failed report is not retried here.
-			Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_8", 100.0f, (bool success) => {
+			Social.ReportProgress (LeaderboardManager.achievement_master_rank, 100.0f, (bool success) => {
 			});
 
 		}
@@ -169,7 +169,7 @@ public class WinManagerScript : MonoBehaviour {
 
 			awardBannerText.SetBool ("isBannerHidden", false);
 
-			Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_7", 100.0f, (bool success) => {
+			Social.ReportProgress (LeaderboardManager.achievement_phenom_rank, 100.0f, (bool success) => {
 			});
 
 		}
@@ -228,7 +228,7 @@ public class WinManagerScript : MonoBehaviour {
 
 			awardBannerText.SetBool ("isBannerHidden", false);
 
-			Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_6", 100.0f, (bool success) => {
+			Social.ReportProgress (LeaderboardManager.achievement_expert_rank, 100.0f, (bool success) => {
 			});
 
 		}
@@ -287,7 +287,7 @@ public class WinManagerScript : MonoBehaviour {
 
 			awardBannerText.SetBool ("isBannerHidden", false);
 
-			Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_5", 100.0f, (bool success) => {
+			Social.ReportProgress (LeaderboardManager.achievement_pro_rank, 100.0f, (bool success) => {
 			});
 
 		}
@@ -346,7 +346,7 @@ public class WinManagerScript : MonoBehaviour {
 
 			awardBannerText.SetBool ("isBannerHidden", false);
 
-			Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_4", 100.0f, (bool success) => {
+			Social.ReportProgress (LeaderboardManager.achievement_senior_rank, 100.0f, (bool success) => {
 			});
 
 		}
@@ -405,7 +405,7 @@ public class WinManagerScript : MonoBehaviour {
 
 			awardBannerText.SetBool ("isBannerHidden", false);
 
-			Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_3", 100.0f, (bool success) => {
+			Social.ReportProgress (LeaderboardManager.achievement_junior_rank, 100.0f, (bool success) => {
 			});
 
 		}
@@ -464,7 +464,7 @@ public class WinManagerScript : MonoBehaviour {
 
 			awardBannerText.SetBool ("isBannerHidden", false);
 
-			Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_2", 100.0f, (bool success) => {
+			Social.ReportProgress (LeaderboardManager.achievement_rookie_rank, 100.0f, (bool success) => {
 			});
 			
 		}
@@ -523,7 +523,7 @@ public class WinManagerScript : MonoBehaviour {
 
 			awardBannerText.SetBool ("isBannerHidden", false);
 
-			Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_1", 100.0f, (bool success) => {
+			Social.ReportProgress (LeaderboardManager.achievement_amateur_rank, 100.0f, (bool success) => {
 			});
 			
 		}
@@ -620,7 +620,7 @@ public class WinManagerScript : MonoBehaviour {
 
 				awardBannerText.SetBool ("isBannerHidden", false);
 
-				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_1", 100.0f, (bool success) => {
+				Social.ReportProgress (LeaderboardManager.achievement_amateur_rank, 100.0f, (bool success) => {
 				});
 			}
 
@@ -681,7 +681,7 @@ public class WinManagerScript : MonoBehaviour {
 
 				awardBannerText.SetBool ("isBannerHidden", false);
 
-				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_2", 100.0f, (bool success) => {
+				Social.ReportProgress (LeaderboardManager.achievement_rookie_rank, 100.0f, (bool success) => {
 				});
 			}
 
@@ -741,7 +741,7 @@ public class WinManagerScript : MonoBehaviour {
 
 				awardBannerText.SetBool ("isBannerHidden", false);
 
-				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_3", 100.0f, (bool success) => {
+				Social.ReportProgress (LeaderboardManager.achievement_junior_rank, 100.0f, (bool success) => {
 				});
 			}
 
@@ -801,7 +801,7 @@ public class WinManagerScript : MonoBehaviour {
 
 				awardBannerText.SetBool ("isBannerHidden", false);
 
-				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_4", 100.0f, (bool success) => {
+				Social.ReportProgress (LeaderboardManager.achievement_senior_rank, 100.0f, (bool success) => {
 				});
 			}
 
@@ -861,7 +861,7 @@ public class WinManagerScript : MonoBehaviour {
 
 				awardBannerText.SetBool ("isBannerHidden", false);
 
-				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_5", 100.0f, (bool success) => {
+				Social.ReportProgress (LeaderboardManager.achievement_pro_rank, 100.0f, (bool success) => {
 				});
 			}
 
@@ -921,7 +921,7 @@ public class WinManagerScript : MonoBehaviour {
 
 				awardBannerText.SetBool ("isBannerHidden", false);
 
-				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_6", 100.0f, (bool success) => {
+				Social.ReportProgress (LeaderboardManager.achievement_expert_rank, 100.0f, (bool success) => {
 				});
 			}
 
@@ -981,7 +981,7 @@ public class WinManagerScript : MonoBehaviour {
 
 				awardBannerText.SetBool ("isBannerHidden", false);
 
-				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_7", 100.0f, (bool success) => {
+				Social.ReportProgress (LeaderboardManager.achievement_phenom_rank, 100.0f, (bool success) => {
 				});
 			}
 
@@ -1042,7 +1042,7 @@ public class WinManagerScript : MonoBehaviour {
 
 				awardBannerText.SetBool ("isBannerHidden", false);
 
-				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_RANK_8", 100.0f, (bool success) => {
+				Social.ReportProgress (LeaderboardManager.achievement_master_rank, 100.0f, (bool success) => {
 				});
 			}
 
@@ -1130,7 +1130,7 @@ public class WinManagerScript : MonoBehaviour {
 
 				awardBannerText.SetBool ("isBannerHidden", false);
 
-				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_GRAND_MASTER", 100.0f, (bool success) => {
+				Social.ReportProgress (LeaderboardManager.achievement_grand_master_rank, 100.0f, (bool success) => {
 				});
 
 			}
