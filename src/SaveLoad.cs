@@ -31,10 +31,10 @@ public class SaveLoad : MonoBehaviour
         // The formatter writes the concrete type name of SaveManager into the stream. Renaming or
         // moving that class makes older files fail the binder check on Load.
         BinaryFormatter bf = new BinaryFormatter();
-        // File.Create truncates any existing file before anything is written. If serialization
-        // throws after this line, the old save is already gone and only a partial file remains.
+        // The snapshot is written to a temporary file first. If serialization throws, the old save
+        // is left as it was and only the temporary file is partial.
         FileStream fileStream = File.Create(Application.persistentDataPath
-            + "/btbGameData.dat");
+            + "/btbGameData.dat.tmp");
         // A fresh SaveManager starts with every bool false and every int 0. Any field not copied
         // below is saved as false or 0.
         SaveManager save = new SaveManager();
@@ -253,13 +253,22 @@ public class SaveLoad : MonoBehaviour
         // the file layout. The formatter serializes by member, not by assignment order.
         save.rankAchieved = DataScript.data.rankAchieved;
 
-        // Serialize writes the whole object graph in one call. An exception here leaves the stream
-        // open, because Close is only reached on success.
-        bf.Serialize(fileStream, save);
+        // Serialize writes the whole object graph in one call. The stream is closed whether or not
+        // it throws.
+        try
+        {
+            bf.Serialize(fileStream, save);
+        }
+        finally
+        {
+            // Closing flushes buffered bytes to disk. A later Load in the same session could read a
+            // short file if this is skipped.
+            fileStream.Close();
+        }
 
-        // Closing flushes buffered bytes to disk. A later Load in the same session could read a
-        // short file if this is skipped.
-        fileStream.Close();
+        // Only a complete snapshot replaces the save file.
+        File.Move(Application.persistentDataPath + "/btbGameData.dat.tmp",
+            Application.persistentDataPath + "/btbGameData.dat", true);
     }
 
     /// <summary>
@@ -283,11 +292,18 @@ public class SaveLoad : MonoBehaviour
 
             // The cast assumes the root object is a SaveManager. The binder already rejects any
             // other type name, so a wrong root fails before the cast. A truncated or corrupt file
-            // throws from Deserialize and leaves the stream unclosed.
-            SaveManager save = (SaveManager)bf.Deserialize(fileStream);
-            // The stream is closed before any field is copied. A failure while applying values
-            // below cannot keep the file locked.
-            fileStream.Close();
+            // throws from Deserialize, and the stream is closed all the same.
+            SaveManager save;
+            try
+            {
+                save = (SaveManager)bf.Deserialize(fileStream);
+            }
+            finally
+            {
+                // The stream is closed before any field is copied. A failure while reading or
+                // applying values cannot keep the file locked.
+                fileStream.Close();
+            }
 
             // Values are copied field by field into the live DataScript.data. Anything DataScript
             // holds that is not listed here keeps its in-memory value after Load.
