@@ -53,8 +53,6 @@ public class JobTests : GameTest {
         saveLoad = GameObject.Find("Main Camera").GetComponent<SaveLoad>();
         SerializationException error = Assert.Throws<SerializationException>(() => saveLoad.Load());
         Assert.StartsWith("Unexpected type in save data", error.Message);
-        using (File.Open(SaveFile, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) {
-        }
         Assert.Equal(4, DataScript.data.rankAchieved);
         Assert.Equal(125, DataScript.data.level7HighScore);
     }
