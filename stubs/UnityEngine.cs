@@ -218,10 +218,7 @@ namespace UnityEngine {
     }
 
     public class AudioSource : Behaviour {
-        public bool isPlaying;
-
         public void Play() {
-            isPlaying = true;
         }
     }
 
