@@ -23,7 +23,7 @@ public class DataScript : MonoBehaviour {
     /// </summary>
     public static bool levelSelectOn;
 
-    public static int gamesPLayed;
+    public static int gamesPlayed;
 
     public GameObject ModeText;
     public Text myText;

@@ -7,14 +7,14 @@ public class ShowAd : MonoBehaviour {
 	/// played.
 	/// </summary>
 	void Start () {
-        DataScript.gamesPLayed++;
+        DataScript.gamesPlayed++;
 		// The counter reaches 10 on the tenth game. If no ad is ready or ads are removed, it keeps
 		// climbing past 10 and an ad shows at the next ready game.
-		if(Advertisement.IsReady() && !DataScript.data.removeAds && DataScript.gamesPLayed > 9)
+		if(Advertisement.IsReady() && !DataScript.data.removeAds && DataScript.gamesPlayed > 9)
         {
             // The counter is reset only when an ad is actually shown, which restarts the ten-game
             // count.
-            DataScript.gamesPLayed = 0;
+            DataScript.gamesPlayed = 0;
             Advertisement.Show ();
 		}
 	}

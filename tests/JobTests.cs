@@ -288,7 +288,7 @@ public class JobTests : GameTest {
             Assert.Equal("GameOverLose", Engine.scene);
             Assert.Equal(game == 10 ? 1 : 0, AdsShown());
         }
-        Assert.Equal(0, DataScript.gamesPLayed);
+        Assert.Equal(0, DataScript.gamesPlayed);
 
         DataScript.data.removeAds = true;
         for (int game = 1; game <= 10; game++) {
