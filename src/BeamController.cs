@@ -144,19 +144,19 @@ public class BeamController : MonoBehaviour {
                 currentBestTime = DataScript.data.level45HighScore;
             }
 
-            // Splits the stored seconds into minutes and seconds, e.g. 125 gives minutes2 = 2 and
-            // seconds2 = 5, shown as "2:05".
-            int minutes2 = Mathf.FloorToInt(currentBestTime / 60f);
-            int seconds2 = Mathf.FloorToInt(currentBestTime - minutes2 * 60);
+            // Splits the stored seconds into minutes and seconds, e.g. 125 gives minutes = 2 and
+            // seconds = 5, shown as "2:05".
+            int minutes = Mathf.FloorToInt(currentBestTime / 60f);
+            int seconds = Mathf.FloorToInt(currentBestTime - minutes * 60);
 
             // Under one minute shows "0:ss"; ten minutes or more pads minutes to two digits, e.g.
             // 605 gives "10:05".
-            if (minutes2 < 1) {
-                bestTimeText.text = string.Format("Best Time: 0:{0:00}", seconds2);
-            } else if (minutes2 >= 1 && minutes2 < 10) {
-                bestTimeText.text = string.Format("Best Time: {0:0}:{1:00}", minutes2, seconds2);
+            if (minutes < 1) {
+                bestTimeText.text = string.Format("Best Time: 0:{0:00}", seconds);
+            } else if (minutes >= 1 && minutes < 10) {
+                bestTimeText.text = string.Format("Best Time: {0:0}:{1:00}", minutes, seconds);
             } else {
-                bestTimeText.text = string.Format("Best Time: {0:00}:{1:00}", minutes2, seconds2);
+                bestTimeText.text = string.Format("Best Time: {0:00}:{1:00}", minutes, seconds);
             }
 
 
@@ -188,7 +188,6 @@ public class BeamController : MonoBehaviour {
         Vector3 beamCoordinates = transform.position;
 
         Camera mainCamera = Camera.main;
-        Vector3 cameraCoordinates = mainCamera.transform.position;
         float cameraHeight = mainCamera.orthographicSize;
 
         if (beamCoordinates.y < -cameraHeight)
