@@ -369,11 +369,11 @@ public class timer : MonoBehaviour {
 
 				// ALSO ONLY SAVES WHEN THERE IS A HIGH SCORE!!
 				// Save after beating this level each time (makes sense)
-				SaveLoad save2 =mainCamera.GetComponent<SaveLoad> ();
+				SaveLoad saveLoad =mainCamera.GetComponent<SaveLoad> ();
 				// This runs after the level's high score is updated and before the scene change.
 				// If mainCamera has no SaveLoad, GetComponent returns null, Save throws, and the
 				// scene below is never loaded.
-				save2.Save();
+				saveLoad.Save();
 
 				// The scene name must match a scene included in the build.
 				UnityEngine.SceneManagement.SceneManager.LoadScene("GameOverWon");
